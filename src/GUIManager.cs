@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class GUIManager : MonoBehaviour {
+	
+
+	public int GUIMode;
+}
