@@ -66,6 +66,7 @@ public class GetPostNotes : MonoBehaviour {
 
 	private IEnumerator StartEverything() {
 		yield return StartCoroutine(InitialiseNotes());
+		CancelInvoke("DisableCam");
 		mainCam.SetActive(true);
 		loadingObj.SetActive(false);
 		Invoke("ShowTut", 1f);
