@@ -72,8 +72,8 @@ public class EditPageControl : MonoBehaviour {
 					sourceLinePanels[i].transform.position = sourceOffset;
 				}
 				else if (sourceLineScripts[i].offsetCount == 1){
-					if (heldLinePanels[i - sourceVerticalOffsetCount].gameObject.activeInHierarchy) {
-						if (heldLineOffsets[i] - sourceLineOffsets[i + sourceVerticalOffsetCount] > 45) {
+					if (i - sourceVerticalOffsetCount < 23 && i - sourceVerticalOffsetCount >= 0 && heldLinePanels[i - sourceVerticalOffsetCount].gameObject.activeInHierarchy) {
+						if (heldLineOffsets[i - sourceVerticalOffsetCount] - sourceLineOffsets[i] > 45) {
 							sourceLineOffsets[i] += sourceLineScripts[i].offsetCount;
 							sourceLineScripts[i].rawOffset = 0;
 							
@@ -98,7 +98,7 @@ public class EditPageControl : MonoBehaviour {
 			if (heldLineScripts[i].offsetCount != 0 && heldLineOffsets[i] < 118 && heldLineOffsets[i] > -50)
 			{
 				if (heldLineScripts[i].offsetCount == -1){
-					if (sourceLinePanels[i + sourceVerticalOffsetCount].gameObject.activeInHierarchy) {
+					if (i + sourceVerticalOffsetCount < 23 && i + sourceVerticalOffsetCount >= 0 && sourceLinePanels[i + sourceVerticalOffsetCount].gameObject.activeInHierarchy) {
 						if (heldLineOffsets[i] - sourceLineOffsets[i + sourceVerticalOffsetCount] > 45) {
 							heldLineOffsets[i] += heldLineScripts[i].offsetCount;
 							heldLineScripts[i].rawOffset = 0;

@@ -57,6 +57,16 @@ public abstract class GameTest : IDisposable {
 	protected static BasicNavigation Nav { get { return Find<BasicNavigation>("Main Camera"); } }
 	protected static EditPageControl Edit { get { return Find<EditPageControl>("WritePage"); } }
 
+	// A source page whose first three lines are full, 45 letters each.
+	protected static readonly string[] threeLines = Enumerable.Range(0, 23).Select(i => i < 3 ? new string((char)('a' + i), 45) : "").ToArray();
+
+	// Opens a source page holding these lines for writing.
+	protected static void OpenPage(string[] lines) {
+		foreach (PageData page in All<PageData>()) page.contents = (string[])lines.Clone();
+		Run("click FloatingPage(Clone)");
+		Assert.Equal(2, GUIMode);
+	}
+
 	// Opens the source page under the mouse for writing and returns it.
 	protected static PageData OpenSourcePage() {
 		Run("wait 0.5", "click FloatingPage(Clone)");
