@@ -28,8 +28,7 @@ public static class Game {
 		if (words[0] == "wait" && words.Length == 2) {
 			Frames(Seconds(words[1]));
 		}
-		else if (words[0] == "key" && words.Length >= 2) {
-			KeyCode key = Enum.Parse<KeyCode>(words[1]);
+		else if (words[0] == "key" && words.Length >= 2 && Enum.TryParse(words[1], out KeyCode key)) {
 			Input.SetKey(key, true);
 			Frames(words.Length > 2 ? Seconds(words[2]) : 1);
 			Input.SetKey(key, false);
