@@ -78,7 +78,7 @@ namespace UnityEngine {
 					if (c is Renderer r) r.isVisible = cam != null && go.activeInHierarchy && cam.Sees(r.bounds.center);
 				}
 			}
-			Input.EndFrame();
+			Input.ResetInputAxes();
 			Time.time += Time.deltaTime;
 		}
 

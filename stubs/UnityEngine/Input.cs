@@ -42,10 +42,6 @@ namespace UnityEngine {
 			if (!pressed) held.Remove(key);
 		}
 
-		internal static void EndFrame() {
-			ResetInputAxes();
-		}
-
 		internal static void Clear() {
 			ResetInputAxes();
 			held.Clear();
