@@ -32,11 +32,15 @@ namespace UnityEngine {
 
 		// Keeps an object and its children out of the scene, as a prefab that Instantiate copies into it.
 		public static GameObject Prefab(GameObject go) {
+			RemoveFromScene(go);
+			return go;
+		}
+
+		private static void RemoveFromScene(GameObject go) {
 			foreach (GameObject o in go.Subtree()) {
 				o.inScene = false;
 				objects.Remove(o);
 			}
-			return go;
 		}
 
 		public static void Frame() {
@@ -60,10 +64,7 @@ namespace UnityEngine {
 			foreach (Object obj in destroyed) {
 				if (obj is GameObject go) {
 					go.transform.parent = null;
-					foreach (GameObject o in go.Subtree()) {
-						o.inScene = false;
-						objects.Remove(o);
-					}
+					RemoveFromScene(go);
 				}
 				else if (obj is Component c) {
 					c.destroyed = true;
