@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Globalization;
 
 public class BasicNavigation : MonoBehaviour {
 	public string[] currentHeldPoem = new string[23]; // the poem the player is writing, carried from page to page
@@ -105,7 +106,7 @@ public class BasicNavigation : MonoBehaviour {
 			currentHeldPoem[i] = string.Empty;
 		}
 		Vector3 rot = page.transform.eulerAngles;
-		string notePos = placePosition.x + " " + placePosition.y + " " + placePosition.z + " " + rot.x + " " + rot.y + " " + rot.z;
+		string notePos = string.Format(CultureInfo.InvariantCulture, "{0} {1} {2} {3} {4} {5}", placePosition.x, placePosition.y, placePosition.z, rot.x, rot.y, rot.z);
 		GameObject.Find("GetPostNotes").GetComponent<GetPostNotes>().PostNote(noteText, notePos);
 		GameObject.Find("SoundManager").GetComponent<SoundManager>().PlaySound(1);
 	}

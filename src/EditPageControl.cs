@@ -60,7 +60,7 @@ public class EditPageControl : MonoBehaviour {
 	void LateUpdate () {
 		for (int i = 0; i < sourceLinePanels.Length; i++) {
 
-			if (sourceLineScripts[i].offsetCount != 0 && sourceLineOffsets[i] < 118 && sourceLineOffsets[i] > -50)
+			if (sourceLineScripts[i].offsetCount != 0 && sourceLineOffsets[i] + sourceLineScripts[i].offsetCount <= 118 && sourceLineOffsets[i] + sourceLineScripts[i].offsetCount >= -50)
 			{
 				if (sourceLineScripts[i].offsetCount == -1){
 					sourceLineOffsets[i] += sourceLineScripts[i].offsetCount;
@@ -95,7 +95,7 @@ public class EditPageControl : MonoBehaviour {
 				}
 			}
 			
-			if (heldLineScripts[i].offsetCount != 0 && heldLineOffsets[i] < 118 && heldLineOffsets[i] > -50)
+			if (heldLineScripts[i].offsetCount != 0 && heldLineOffsets[i] + heldLineScripts[i].offsetCount <= 118 && heldLineOffsets[i] + heldLineScripts[i].offsetCount >= -50)
 			{
 				if (heldLineScripts[i].offsetCount == -1){
 					if (i + sourceVerticalOffsetCount < 23 && i + sourceVerticalOffsetCount >= 0 && sourceLinePanels[i + sourceVerticalOffsetCount].gameObject.activeInHierarchy) {

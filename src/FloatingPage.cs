@@ -57,7 +57,7 @@ public class FloatingPage : MonoBehaviour {
 	private void PlaySound() {
 		if (DistanceToGround() > 0.2f) {
 			if (rb.velocity.magnitude > 0.1f * Time.deltaTime) {
-				int randomSound = Random.Range(0,3);
+				int randomSound = Random.Range(0,sounds.Length);
 				sounds[randomSound].volume = Random.Range(0.2f,0.4f);
 				sounds[randomSound].pitch = Random.Range(0.9f,1.2f);
 				sounds[randomSound].Play();

@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System;
+using System.Globalization;
 
 public class GetPostNotes : MonoBehaviour {
 	
@@ -86,7 +87,7 @@ public class GetPostNotes : MonoBehaviour {
 	}
 
 	private IEnumerator LoadAllNotes() {
-		if (lastEntryReadID < lastEntryInDatabase) {
+		while (lastEntryReadID < lastEntryInDatabase) {
 			yield return StartCoroutine(GetNextNotesSection());
 		}
 		if (lastEntryReadID >= lastEntryInDatabase) {
@@ -100,7 +101,7 @@ public class GetPostNotes : MonoBehaviour {
 		string sectionURL = displayURL + "start=" + start;
 		WWW  sectionGet = new WWW(sectionURL);
 		yield return sectionGet;
-		lastEntryReadID = Mathf.Min(lastEntryInDatabase + 100, lastEntryInDatabase);
+		lastEntryReadID = Mathf.Min(lastEntryReadID + 100, lastEntryInDatabase);
 		string sectionText = sectionGet.text;
 		
 		if (sectionText != null) {
@@ -112,8 +113,8 @@ public class GetPostNotes : MonoBehaviour {
 				sections[i] = sections[i].Substring(0, posDelim); // spawn bits
 
 				string[] locorients = locString.Split(new string[]{" "}, StringSplitOptions.None); // Loads pos vectors properly!
-				Vector3 pos = new Vector3(float.Parse(locorients[0]), float.Parse(locorients[1]), float.Parse(locorients[2]));
-				Vector3 orient = new Vector3(float.Parse(locorients[3]), float.Parse(locorients[4]), float.Parse(locorients[5]));
+				Vector3 pos = new Vector3(float.Parse(locorients[0], CultureInfo.InvariantCulture), float.Parse(locorients[1], CultureInfo.InvariantCulture), float.Parse(locorients[2], CultureInfo.InvariantCulture));
+				Vector3 orient = new Vector3(float.Parse(locorients[3], CultureInfo.InvariantCulture), float.Parse(locorients[4], CultureInfo.InvariantCulture), float.Parse(locorients[5], CultureInfo.InvariantCulture));
 				GameObject clone;
 				clone = Instantiate(newPage, pos, Quaternion.Euler(orient));
 				clone.transform.localScale = new Vector3(1f,1f,1f);
@@ -130,7 +131,10 @@ public class GetPostNotes : MonoBehaviour {
 	private IEnumerator GetLastNoteID() {
 		WWW lastNoteGet = new WWW(lastNoteURL);
 		yield return lastNoteGet;
-		lastEntryInDatabase = Convert.ToInt32(lastNoteGet.text);
+		int lastID;
+		if (int.TryParse(lastNoteGet.text, out lastID)) {
+			lastEntryInDatabase = lastID;
+		}
 	}
 
 	private void CheckForNewNotes() {

@@ -73,6 +73,7 @@ public class LineDragLeftRight : MonoBehaviour {
 				}
 				if (Mathf.Abs(rawOffset) >= numberOfPixelsForOneGlyphWidth) {
 	       			offsetCount = (int)Mathf.Sign(rawOffset);
+	       			rawOffset = 0;
 				}
 			}
 		}

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -33,13 +34,16 @@ public class JobTests : GameTest {
 
 	[Fact]
 	public void NotesStandAsPagesAndNewOnesAppear() {
-		AddNote("first&&second&&", "1 2 3 0 90 0");
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+		AddNote("first&&second&&", "1.5 2 3 0 90 0");
+		for (int i = 0; i < 100; i++) AddNote("more&&", "0 0 " + (20 + i) + " 0 0 0");
 		Start();
 		Run("wait 0.5");
 		Assert.NotNull(Camera.main);
 		Assert.Null(GameObject.Find("Loading"));
-		PageData note = All<PageData>().Single(p => p.isUsers);
-		Assert.Equal("(1.00, 2.00, 3.00)", note.transform.position.ToString());
+		Assert.Equal(101, All<PageData>().Count(p => p.isUsers));
+		PageData note = All<PageData>().Single(p => p.isUsers && p.contents[0] == "first");
+		Assert.Equal(new Vector3(1.5f, 2, 3), note.transform.position);
 		Assert.Equal(new[] { "first", "second", null }, note.contents.Take(3));
 		AddNote("later&&", "4 5 6 0 0 0");
 		Run("wait 5");
@@ -85,6 +89,7 @@ public class JobTests : GameTest {
 
 	[Fact]
 	public void PlacingAPoemPostsIt() {
+		CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 		Start();
 		Run("wait 0.5", "click Ground");
 		Assert.Equal(0, GUIMode);
@@ -104,6 +109,7 @@ public class JobTests : GameTest {
 		Run("wait 0.1");
 		Assert.Equal("1", Get("lastnote.php"));
 		Assert.Contains(poem[row] + "&&", Get("display.php?start=1"));
+		Assert.EndsWith("%%%%0 -0.5 5 0 0 0", Get("display.php?start=1"));
 		Get("addnote.php?text=x&pos=0%200%200%200%200%200&hash=0");
 		Assert.Equal("1", Get("lastnote.php"));
 	}

@@ -48,6 +48,26 @@ public class RuleTests : GameTest {
 	}
 
 	[Fact]
+	public void LinesComeBackFromTheEdges() {
+		StartWithHeldPoem();
+		Run("drag SourceLine2 -1000", "drag HeldLine0 1000");
+		Assert.Equal(-50, Edit.sourceLineOffsets[2]);
+		Assert.Equal(118, Edit.heldLineOffsets[0]);
+		Run("drag SourceLine2 600", "drag HeldLine0 -600");
+		Assert.Equal(-1, Edit.sourceLineOffsets[2]);
+		Assert.Equal(69, Edit.heldLineOffsets[0]);
+	}
+
+	[Fact]
+	public void TheGameStartsWithoutTheNotesServer() {
+		Dispose();
+		Start();
+		Run("wait 0.5");
+		Assert.NotNull(Camera.main);
+		Assert.Null(GameObject.Find("Loading"));
+	}
+
+	[Fact]
 	public void TheLastTutorialWaitsWhileAnotherShows() {
 		Start();
 		Run("wait 29", "click FloatingPage(Clone)", "click SavePageButton", "wait 1.5");

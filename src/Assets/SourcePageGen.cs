@@ -67,68 +67,68 @@ public class SourcePageGen : MonoBehaviour
 				
 				if ( randomPoem == 1 ){
 					firstLineIndex = Random.Range (0, poem1Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem1Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem1Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 2 ){
 					firstLineIndex = Random.Range (0, poem2Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem2Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem2Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 3 ){
 					firstLineIndex = Random.Range (0, poem3Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem3Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem3Lines.Length + 1 ) ; 
 				}
 				
 				else if ( randomPoem == 4 ){
 					firstLineIndex = Random.Range (0, poem4Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem4Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem4Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 5 ){
 					firstLineIndex = Random.Range (0, poem5Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem5Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem5Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 6 ){
 					firstLineIndex = Random.Range (0, poem6Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem6Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem6Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 7 ){
 					firstLineIndex = Random.Range (0, poem7Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem7Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem7Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 8 ){
 					firstLineIndex = Random.Range (0, poem8Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem8Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem8Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 9 ){
 					firstLineIndex = Random.Range (0, poem9Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem9Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem9Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 10 ){
 					firstLineIndex = Random.Range (0, poem10Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem10Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem10Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 11 ){
 					firstLineIndex = Random.Range (0, poem11Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem11Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem11Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 12 ){
 					firstLineIndex = Random.Range (0, poem12Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem12Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem12Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 13 ){
 					firstLineIndex = Random.Range (0, poem13Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem13Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem13Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 14 ){
 					firstLineIndex = Random.Range (0, poem14Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem14Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem14Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 15 ){
 					firstLineIndex = Random.Range (0, poem15Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem15Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem15Lines.Length + 1 ) ; 
 				}
 				else if ( randomPoem == 16 ){
 					firstLineIndex = Random.Range (0, poem16Lines.Length - 2 ) ; 
-					lastLineIndex = Random.Range ( firstLineIndex + 1, poem16Lines.Length ) ; 
+					lastLineIndex = Random.Range ( firstLineIndex + 1, poem16Lines.Length + 1 ) ; 
 				}
 				
 				

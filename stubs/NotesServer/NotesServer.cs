@@ -49,7 +49,7 @@ public class NotesServer {
 		}
 	}
 
-	// lastnote.php: the last note's id, 0 when none; display.php?start=N: each note from id N on;
+	// lastnote.php: the last note's id, 0 when none; display.php?start=N: a section, the notes from id N to N + 99;
 	// addnote.php?text=&pos=&hash=: stores the note when hash is the MD5 of text + pos + secret key. Null refuses.
 	private string Answer(HttpListenerContext context) {
 		Dictionary<string, string> query = new Dictionary<string, string>();
@@ -64,7 +64,7 @@ public class NotesServer {
 		}
 		if (path.EndsWith("/display.php") && query.TryGetValue("start", out string start)) {
 			StringBuilder text = new StringBuilder();
-			for (int id = Math.Max(int.Parse(start), 1); id <= notes.Count; id++) text.Append(notes[id - 1]);
+			for (int id = Math.Max(int.Parse(start), 1); id <= Math.Min(notes.Count, int.Parse(start) + 99); id++) text.Append(notes[id - 1]);
 			return text.ToString();
 		}
 		if (path.EndsWith("/addnote.php") && query.TryGetValue("text", out string note) && query.TryGetValue("pos", out string pos)

@@ -188,9 +188,10 @@ namespace UnityEngine {
 		internal IEnumerator routine;
 		internal object waitingFor;
 		internal bool done;
+		internal bool failed;
 		internal int frame;
 
-		internal bool Ready { get { return !(waitingFor is Coroutine c) || c.done; } }
+		internal bool Ready { get { return !(waitingFor is Coroutine c) || c.done && !c.failed; } }
 
 		internal void Step() {
 			if (waitingFor is WWW www) www.Wait();
@@ -198,9 +199,9 @@ namespace UnityEngine {
 				if (routine.MoveNext()) waitingFor = routine.Current;
 				else done = true;
 			}
-			catch (Exception e) {
+			catch (Exception e) { // it ends, and a coroutine that waits on it never goes on, as in Unity
 				Console.WriteLine(e);
-				done = true;
+				done = failed = true;
 			}
 		}
 	}
