@@ -108,8 +108,9 @@ public class JobTests : GameTest {
 		Assert.True(Find<SoundManager>("SoundManager").effects[2].isPlaying);
 		Run("wait 0.1");
 		Assert.Equal("1", Get("lastnote.php"));
-		Assert.Contains(poem[row] + "&&", Get("display.php?start=1"));
-		Assert.EndsWith("%%%%0 -0.5 5 0 0 0", Get("display.php?start=1"));
+		string posted = Get("display.php?start=1");
+		Assert.Contains(poem[row] + "&&", posted);
+		Assert.EndsWith("%%%%0 -0.5 5 0 0 0", posted);
 		Get("addnote.php?text=x&pos=0%200%200%200%200%200&hash=0");
 		Assert.Equal("1", Get("lastnote.php"));
 	}

@@ -64,7 +64,8 @@ public class NotesServer {
 		}
 		if (path.EndsWith("/display.php") && query.TryGetValue("start", out string start)) {
 			StringBuilder text = new StringBuilder();
-			for (int id = Math.Max(int.Parse(start), 1); id <= Math.Min(notes.Count, int.Parse(start) + 99); id++) text.Append(notes[id - 1]);
+			int first = int.Parse(start);
+			for (int id = Math.Max(first, 1); id <= Math.Min(notes.Count, first + 99); id++) text.Append(notes[id - 1]);
 			return text.ToString();
 		}
 		if (path.EndsWith("/addnote.php") && query.TryGetValue("text", out string note) && query.TryGetValue("pos", out string pos)
