@@ -30,9 +30,9 @@ public class SourcePageGen : MonoBehaviour
 		InitialisePoems() ; 
 		
 
-		DoStuff() ; 
-		DoStuff() ; 
-		DoStuff() ; 
+		SpawnPages() ; 
+		SpawnPages() ; 
+		SpawnPages() ; 
 	}
 	
 	void Update()
@@ -40,21 +40,21 @@ public class SourcePageGen : MonoBehaviour
 	
 		if ( Input.GetKeyDown(KeyCode.P) )
 		{
-			DoStuff() ; 
+			SpawnPages() ; 
 		}
 		
 		if ( Random.value < ( 0.002f ) )
 		{
-			DoStuff() ; 
+			SpawnPages() ; 
 		}
 	}
 	
 	public int numberOfPages = 20 ;
 		
 	
-	void DoStuff ( )
+	void SpawnPages ( )
 	{
-		Debug.Log ( "DoStuff" ) ;  
+		Debug.Log ( "SpawnPages" ) ;  
 		
 			int repeatInt = Random.Range ( 2, 5 ) ; 
 			
@@ -230,14 +230,14 @@ public class SourcePageGen : MonoBehaviour
 					{
 						string[] lineComponents = lineFromPoem.Split (new string[]{" "}, System.StringSplitOptions.None ); 
 						
-						int loopForNumber = lineComponents.Length / 2 ; 
+						int breakAfterIndex = lineComponents.Length / 2 ; 
 						
 						lineFromPoem = string.Empty ; 
 						for ( int index = 0 ; index < lineComponents.Length ; index++ )
 						{
 							lineFromPoem += lineComponents [index] ;
 							lineFromPoem += " " ; 
-							if ( index == loopForNumber )
+							if ( index == breakAfterIndex )
 							{
 								lineFromPoem += "\n" ; 
 							}
@@ -270,7 +270,7 @@ public class SourcePageGen : MonoBehaviour
 				instantiatePosition.y += Random.Range ( -3.00f, 3.00f ) ; 
 				instantiatePosition.z += Random.Range ( -3.00f, 3.00f ) ; 
 				
-				GameObject mostRecentInstantiated = Instantiate ( floatingPage , instantiatePosition, transform.rotation ) as GameObject ; 
+				GameObject mostRecentInstantiated = Instantiate ( floatingPage , instantiatePosition, transform.rotation ) ; 
 				
 				if ( mostRecentInstantiated.transform.GetChild ( 0 ).GetComponent<Renderer>().isVisible
 					|| mostRecentInstantiated.transform.GetChild ( 1 ).GetComponent<Renderer>().isVisible )
@@ -295,8 +295,8 @@ public class SourcePageGen : MonoBehaviour
 					}
 				}
 				
-				int loopInt = mostRecentInstantiated.GetComponent<PageData>().contents.Length ; 
-				for ( int textComponentIndex = 0 ; textComponentIndex < loopInt ; textComponentIndex++ )
+				int contentsLength = mostRecentInstantiated.GetComponent<PageData>().contents.Length ; 
+				for ( int textComponentIndex = 0 ; textComponentIndex < contentsLength ; textComponentIndex++ )
 				{
 					if ( piecesOfTextToAdd [textComponentIndex].Length > 45 )
 					{
