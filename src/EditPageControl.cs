@@ -37,11 +37,11 @@ public class EditPageControl : MonoBehaviour {
 		Debug.Log(glyphWidth);
 
 		Vector3 xOffset = new Vector3((-34 * glyphWidth), sourcePageObj.transform.position.y, sourcePageObj.transform.position.z);
-		Vector3 xOffset2 = new Vector3((34 * glyphWidth), heldPageObj.transform.position.y, heldPageObj.transform.position.z);
+		Vector3 backingHeldOffset = new Vector3((34 * glyphWidth), heldPageObj.transform.position.y, heldPageObj.transform.position.z);
 		sourcePageObj.transform.position = xOffset;
 		heldPageObj.transform.position = xOffset;
 		backingSource.transform.position = xOffset;
-		backingHeld.transform.position = xOffset2;
+		backingHeld.transform.position = backingHeldOffset;
 
 		for (int i = 0; i < sourceLineText.Length; i++) {
 			sourceLineScripts[i].startPos = sourceLinePanels[i].transform.position;
@@ -215,8 +215,8 @@ public class EditPageControl : MonoBehaviour {
 		string[] newPoem = new string[200];
 		int sourceScrollCount = 100 - sourceVerticalOffsetCount;
 		int heldScrollCount = 100;
-		int arrayCounter = 0;
-		int arrayCounter2 = 0;
+		int sourceLineIndex = 0;
+		int heldLineIndex = 0;
 		
 		for (int i = 0; i < sourceLineText.Length; i++) {
 			sourceLinePanels[i].gameObject.SetActive(true);
@@ -226,37 +226,37 @@ public class EditPageControl : MonoBehaviour {
 		}
 		
 		for (int i = 0; i < newPoem.Length; i++) {
-			string[] checkMe = new string[645];
-			for (int j = 0; j < checkMe.Length; j++) {
-				checkMe[j] = " ";
+			string[] glyphRow = new string[645];
+			for (int j = 0; j < glyphRow.Length; j++) {
+				glyphRow[j] = " ";
 			}
-			if (i >= sourceScrollCount && i < sourceScrollCount + 23 && arrayCounter < 23) {
+			if (i >= sourceScrollCount && i < sourceScrollCount + 23 && sourceLineIndex < 23) {
 				string[] textLine = new string[45];
-				for (int j = 0; j < sourceLineText[arrayCounter].text.Length; j++) {
-					textLine[j] = sourceLineText[arrayCounter].text.Substring(j, 1);
+				for (int j = 0; j < sourceLineText[sourceLineIndex].text.Length; j++) {
+					textLine[j] = sourceLineText[sourceLineIndex].text.Substring(j, 1);
 				}
-				textLine.CopyTo(checkMe, 300 + sourceLineOffsets[arrayCounter]);
-				arrayCounter++;
+				textLine.CopyTo(glyphRow, 300 + sourceLineOffsets[sourceLineIndex]);
+				sourceLineIndex++;
 			}
-			if (i >= heldScrollCount && i < heldScrollCount + 23 && arrayCounter2 < 23) {
-				if (heldLineText[arrayCounter2].text.Replace(" ", string.Empty) != string.Empty) {
+			if (i >= heldScrollCount && i < heldScrollCount + 23 && heldLineIndex < 23) {
+				if (heldLineText[heldLineIndex].text.Replace(" ", string.Empty) != string.Empty) {
 					string[] highlightedTextLine = new string[45];
-					for (int j = 0; j < heldLineText[arrayCounter2].text.Length; j++) {
-						highlightedTextLine[j] = heldLineText[arrayCounter2].text.Substring(j, 1);
+					for (int j = 0; j < heldLineText[heldLineIndex].text.Length; j++) {
+						highlightedTextLine[j] = heldLineText[heldLineIndex].text.Substring(j, 1);
 					}
-					highlightedTextLine.CopyTo(checkMe, 300 + heldLineOffsets[arrayCounter2]);
+					highlightedTextLine.CopyTo(glyphRow, 300 + heldLineOffsets[heldLineIndex]);
 				}
-				arrayCounter2++;
+				heldLineIndex++;
 			}
 			string assembledLine = string.Empty;
 			for (int j = 368; j < 413; j++) {
-				if (checkMe[j] == null) {
-					checkMe[j] = " ";
+				if (glyphRow[j] == null) {
+					glyphRow[j] = " ";
 				}
-				if (checkMe[j].Length > 1) {
-					checkMe[j] = checkMe[j].Substring(0, 1);
+				if (glyphRow[j].Length > 1) {
+					glyphRow[j] = glyphRow[j].Substring(0, 1);
 				}
-				assembledLine += checkMe[j];
+				assembledLine += glyphRow[j];
 			}
 			
 			newPoem[i] = assembledLine;
