@@ -47,13 +47,13 @@ public class GetPostNotes : MonoBehaviour {
 
 	private void ShowTut8() {
 		Debug.Log("tried to show tut8");
-		bool CheckForOtherTutorials = true;
+		bool noOtherTutorialShown = true;
 		for (int i = 0; i < UICamScript.tutorials.Length; i++) {
 			if (UICamScript.tutorials[i].activeSelf && UICamScript.instructionsObj.activeSelf) {
-				CheckForOtherTutorials = false;
+				noOtherTutorialShown = false;
 			}
 		}
-		if (CheckForOtherTutorials)  {
+		if (noOtherTutorialShown)  {
 			UICamScript.ShowTutorial(8);
 		}
 		else {
@@ -80,10 +80,10 @@ public class GetPostNotes : MonoBehaviour {
 
 	private IEnumerator InitialiseNotes() {
 		Debug.Log("Started InitialiseNotes!");
-		float time1 = Time.time;
+		float startTime = Time.time;
 		yield return StartCoroutine(GetLastNoteID());
 		yield return StartCoroutine(LoadAllNotes());
-		Debug.Log("Done loading - time taken: " + (Time.time - time1));
+		Debug.Log("Done loading - time taken: " + (Time.time - startTime));
 	}
 
 	private IEnumerator LoadAllNotes() {
@@ -143,14 +143,13 @@ public class GetPostNotes : MonoBehaviour {
 
 	public void PostNote(string noteText, string notePos) {
 		Debug.Log("asked to post note with " + noteText + "and pos" + notePos);
-		IEnumerator noteCoroutine = PostNoteCoroutine(noteText, notePos);
-		StartCoroutine(noteCoroutine);
+		StartCoroutine(PostNoteCoroutine(noteText, notePos));
 	}
 
 	private IEnumerator PostNoteCoroutine(string noteText, string pos) {
 		string hash = UtilityClass.Md5Sum(noteText + pos + secretKey);
 		string postURL = addNoteURL + "text=" + WWW.EscapeURL(noteText) + "&pos=" + WWW.EscapeURL(pos) + "&hash=" + hash;
-		WWW hs_post = new WWW(postURL);
-		yield return hs_post;
+		WWW notePost = new WWW(postURL);
+		yield return notePost;
 	}
 }
