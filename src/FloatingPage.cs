@@ -20,7 +20,6 @@ public class FloatingPage : MonoBehaviour {
 		rb = GetComponent<Rigidbody>();
 		rb.AddTorque(Random.Range(0f, 2f), Random.Range(0f, 2f), Random.Range(0f, 2f));
 		Invoke("PlaySound", Random.Range(0.5f, 1.5f));
-		float height = Screen.currentResolution.height;
 		rb.mass = Random.Range(0.012f, 0.019f);
 	}
 	

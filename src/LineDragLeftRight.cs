@@ -44,16 +44,15 @@ public class LineDragLeftRight : MonoBehaviour {
 		GUIManagerObj = GameObject.FindWithTag("GUIManager");
 		GUIManagerScript = GUIManagerObj.GetComponent<GUIManager>();
 		
-		float resHeight = Screen.currentResolution.height;
-		Vector3 vOne = transform.position;
-		vOne.x += -2.43f;
-		Vector3 vTwo = transform.position;
-		vTwo.x += 2.43f;
+		Vector3 leftEnd = transform.position;
+		leftEnd.x += -2.43f;
+		Vector3 rightEnd = transform.position;
+		rightEnd.x += 2.43f;
 
-		Vector3 sOne = cam.WorldToScreenPoint(vOne);
-		Vector3 sTwo = cam.WorldToScreenPoint(vTwo);
+		Vector3 leftEndOnScreen = cam.WorldToScreenPoint(leftEnd);
+		Vector3 rightEndOnScreen = cam.WorldToScreenPoint(rightEnd);
 
-		float distanceInPixels = sTwo.x - sOne.x;
+		float distanceInPixels = rightEndOnScreen.x - leftEndOnScreen.x;
 
 		numberOfPixelsForOneGlyphWidth = distanceInPixels / 45;
 	}
