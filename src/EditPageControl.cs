@@ -64,7 +64,6 @@ public class EditPageControl : MonoBehaviour {
 			{
 				if (sourceLineScripts[i].offsetCount == -1){
 					sourceLineOffsets[i] += sourceLineScripts[i].offsetCount;
-					sourceLineScripts[i].rawOffset = 0;
 
 					Vector3 sourceOffset = sourceLineScripts[i].startPos;
 					sourceOffset.x += sourceLineOffsets[i] * glyphWidth;
@@ -75,7 +74,6 @@ public class EditPageControl : MonoBehaviour {
 					if (i - sourceVerticalOffsetCount < 23 && i - sourceVerticalOffsetCount >= 0 && heldLinePanels[i - sourceVerticalOffsetCount].gameObject.activeInHierarchy) {
 						if (heldLineOffsets[i - sourceVerticalOffsetCount] - sourceLineOffsets[i] > 45) {
 							sourceLineOffsets[i] += sourceLineScripts[i].offsetCount;
-							sourceLineScripts[i].rawOffset = 0;
 							
 							Vector3 sourceOffset = sourceLineScripts[i].startPos;
 							sourceOffset.x += sourceLineOffsets[i] * glyphWidth;
@@ -85,7 +83,6 @@ public class EditPageControl : MonoBehaviour {
 					}
 					else {
 						sourceLineOffsets[i] += sourceLineScripts[i].offsetCount;
-						sourceLineScripts[i].rawOffset = 0;
 						
 						Vector3 sourceOffset = sourceLineScripts[i].startPos;
 						sourceOffset.x += sourceLineOffsets[i] * glyphWidth;
@@ -101,7 +98,6 @@ public class EditPageControl : MonoBehaviour {
 					if (i + sourceVerticalOffsetCount < 23 && i + sourceVerticalOffsetCount >= 0 && sourceLinePanels[i + sourceVerticalOffsetCount].gameObject.activeInHierarchy) {
 						if (heldLineOffsets[i] - sourceLineOffsets[i + sourceVerticalOffsetCount] > 45) {
 							heldLineOffsets[i] += heldLineScripts[i].offsetCount;
-							heldLineScripts[i].rawOffset = 0;
 							
 							Vector3 heldOffset = heldLineScripts[i].startPos;
 							heldOffset.x += heldLineOffsets[i] * glyphWidth;
@@ -110,7 +106,6 @@ public class EditPageControl : MonoBehaviour {
 					}
 					else {
 						heldLineOffsets[i] += heldLineScripts[i].offsetCount;
-						heldLineScripts[i].rawOffset = 0;
 						
 						Vector3 heldOffset = heldLineScripts[i].startPos;
 						heldOffset.x += heldLineOffsets[i] * glyphWidth;
@@ -119,7 +114,6 @@ public class EditPageControl : MonoBehaviour {
 				}
 				else if (heldLineScripts[i].offsetCount == 1){
 					heldLineOffsets[i] += heldLineScripts[i].offsetCount;
-					heldLineScripts[i].rawOffset = 0;
 					
 					Vector3 heldOffset = heldLineScripts[i].startPos;
 					heldOffset.x += heldLineOffsets[i] * glyphWidth;

@@ -90,10 +90,8 @@ public class GetPostNotes : MonoBehaviour {
 		while (lastEntryReadID < lastEntryInDatabase) {
 			yield return StartCoroutine(GetNextNotesSection());
 		}
-		if (lastEntryReadID >= lastEntryInDatabase) {
-			lastEntryReadID = lastEntryInDatabase;
-			Invoke("CheckForNewNotes", timeBetweenUpdates);
-		}
+		lastEntryReadID = lastEntryInDatabase;
+		Invoke("CheckForNewNotes", timeBetweenUpdates);
 	}
 
 	private IEnumerator GetNextNotesSection() {
